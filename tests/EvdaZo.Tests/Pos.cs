@@ -130,11 +130,15 @@ namespace EvdaZo.Tests
             System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 50 };
             watch.Tick += (s, e) =>
             {
-                Form modal = New(before, seen).FirstOrDefault(f => f.Modal && f.Visible);
+                // The newest modal window; one that stays open after its answer is answered again.
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => !before.Contains(f) && f.Modal && f.Visible);
                 if (modal != null)
                 {
                     watch.Stop();
-                    seen.Add(See(modal));
+                    if (!seen.Any(w => w.Form == modal))
+                    {
+                        seen.Add(See(modal));
+                    }
                     (answer ?? (f => f.Close()))(modal);
                     watch.Start();
                 }
