@@ -28,6 +28,7 @@ namespace MelvinixCore
             {
                 lblError.Text = "That is not a supervisor's password.";
                 txtPassword.Clear();
+                txtPassword.Focus();
                 return;
             }
             Users.GetUserRights(Convert.ToInt32(supervisor["UserID"]));
