@@ -44,7 +44,7 @@ namespace EvdaZo
             PubClass.PUserID = Convert.ToInt32(user["UserID"]);
             Users.GetUserRights(PubClass.PUserID);
 
-            DataRow company = Database.Row("SELECT CompanyName, GiftCardM, MelvinixFinancingM, LayByM FROM Company");
+            DataRow company = Parameters.Company();
             PubClass.CompanyName = (string)company["CompanyName"];
             PubClass.GiftCardM = Convert.ToBoolean(company["GiftCardM"]);
             PubClass.MelvinixFinancingM = Convert.ToBoolean(company["MelvinixFinancingM"]);
