@@ -32,7 +32,7 @@ namespace MelvinixCore
         }
     }
 
-    /// <summary>A small dialog of labelled fields with OK and Cancel; OK runs Accept.</summary>
+    /// <summary>A small dialog of labelled fields with OK and Cancel; OK runs Accept, Cancel or Esc closes it.</summary>
     public abstract class SuiteDialog : Form
     {
         protected readonly Label lblError = new Label { ForeColor = Color.DarkRed, AutoSize = true };
@@ -46,6 +46,7 @@ namespace MelvinixCore
             Button btnOK = new Button { Text = "OK" };
             Button btnCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
             btnOK.Click += (s, e) => Accept();
+            btnCancel.Click += (s, e) => Close();
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.AddRange(new Control[] { btnCancel, btnOK });
             Controls.Add(fields);

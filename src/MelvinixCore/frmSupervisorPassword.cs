@@ -27,8 +27,6 @@ namespace MelvinixCore
             if (supervisor == null)
             {
                 lblError.Text = "That is not a supervisor's password.";
-                txtPassword.Clear();
-                txtPassword.Focus();
                 return;
             }
             Users.GetUserRights(Convert.ToInt32(supervisor["UserID"]));

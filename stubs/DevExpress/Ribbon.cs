@@ -21,7 +21,6 @@ namespace DevExpress.XtraBars.Ribbon
             get => ribbon;
             set
             {
-                if (ribbon != null) ribbon.ApplicationCaptionChanged -= OnApplicationCaptionChanged;
                 ribbon = value;
                 if (ribbon != null) ribbon.ApplicationCaptionChanged += OnApplicationCaptionChanged;
                 UpdateTitle();
@@ -59,7 +58,6 @@ namespace DevExpress.XtraBars.Ribbon
             Dock = DockStyle.Top;
             Controls.Add(strip);
             strip.SizeChanged += (s, e) => Height = strip.Height;
-            Pages.Changed += () => { foreach (RibbonPage p in Pages) p.Ribbon = this; Rebuild(); };
         }
 
         internal event EventHandler ApplicationCaptionChanged;
@@ -82,7 +80,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
 
         public void BeginInit() => initCount++;
-        public void EndInit() { initCount = Math.Max(0, initCount - 1); Rebuild(); }
+        public void EndInit() { initCount--; Rebuild(); }
 
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) =>
             base.SetBoundsCore(x, y, width, strip.Height, specified);
@@ -108,25 +106,16 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonPage
     {
-        public RibbonPage()
-        {
-            Groups.Changed += () => { foreach (RibbonPageGroup g in Groups) g.Page = this; Ribbon?.Rebuild(); };
-        }
-
         public ItemCollection<RibbonPageGroup> Groups { get; } = new ItemCollection<RibbonPageGroup>();
         public string Name { get; set; }
         public string Text { get; set; }
-        internal RibbonControl Ribbon { get; set; }
     }
 
     public class RibbonPageGroup
     {
-        public RibbonPageGroup() { ItemLinks.Changed += () => Page?.Ribbon?.Rebuild(); }
-
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public string Name { get; set; }
         public string Text { get; set; }
-        internal RibbonPage Page { get; set; }
     }
 
     /// <summary>

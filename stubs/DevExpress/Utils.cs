@@ -6,7 +6,7 @@ using System.Drawing;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { Default, True, False }
+    public enum DefaultBoolean { Default, False }
     public enum HorzAlignment { Default, Near }
     public enum HKeyPrefix { Default, None }
     public enum ContextAnimationType { Default, OpacityAnimation }
@@ -68,9 +68,6 @@ namespace DevExpress.Utils
         }
 
         protected override void InsertItem(int index, T item) { base.InsertItem(index, item); OnChanged(); }
-        protected override void SetItem(int index, T item) { base.SetItem(index, item); OnChanged(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); OnChanged(); }
-        protected override void ClearItems() { base.ClearItems(); OnChanged(); }
 
         void OnChanged() => Changed?.Invoke();
     }
@@ -83,15 +80,13 @@ namespace DevExpress.Images
     {
         public static ImageResourceCache Default { get; } = new ImageResourceCache();
 
-        public SvgImage GetSvgImage(string path) => new SvgImage(path);
+        public SvgImage GetSvgImage(string path) => new SvgImage();
     }
 
-    /// <summary>A blank placeholder that only remembers the path it was asked for.</summary>
+    /// <summary>A blank placeholder.</summary>
     public class SvgImage
     {
-        internal SvgImage(string path) { Path = path; }
-
-        public string Path { get; }
+        internal SvgImage() { }
     }
 }
 

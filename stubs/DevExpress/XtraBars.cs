@@ -13,12 +13,7 @@ namespace DevExpress.XtraBars
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-
-        public BarItem Item { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     /// <summary>One place where an item is shown; BeginGroup puts a separator before it.</summary>
     public class LinkPersistInfo
@@ -48,16 +43,14 @@ namespace DevExpress.XtraBars
     internal enum LinkView { Large, Menu, Status }
 
     /// <summary>
-    /// A command shown by ToolStripItems (one per link, with Tag = this item); Caption, Visibility
-    /// and the bold font follow to every one of them, and a click on any raises ItemClick.
+    /// A command shown by ToolStripItems (one per link, with Tag = this item, bold when its
+    /// appearance says so); Caption and Visibility follow to every one of them, and a click on any raises ItemClick.
     /// </summary>
     public class BarItem : Component
     {
         readonly List<ToolStripItem> views = new List<ToolStripItem>();
         string caption;
         BarItemVisibility visibility;
-
-        public BarItem() { ItemAppearance.Normal.Changed += (s, e) => views.ForEach(ApplyFont); }
 
         public event ItemClickEventHandler ItemClick;
         public string Caption { get => caption; set { caption = value; foreach (ToolStripItem v in views) v.Text = value; } }
@@ -74,8 +67,6 @@ namespace DevExpress.XtraBars
         public Guid CategoryGuid { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
-
-        internal IEnumerable<ToolStripItem> Views => views;
 
         internal virtual ToolStripItem NewView(LinkView kind) =>
             kind == LinkView.Menu ? new ToolStripMenuItem() : kind == LinkView.Status ? new ToolStripStatusLabel() : (ToolStripItem)new ToolStripLabel();
@@ -94,17 +85,10 @@ namespace DevExpress.XtraBars
                 v.TextImageRelation = TextImageRelation.ImageAboveText;
                 v.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
             }
-            if (ItemAppearance.Normal.Options.UseFont) ApplyFont(v);
-            v.Click += (s, e) => ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+            if (ItemAppearance.Normal.Options.UseFont) v.Font = new Font(v.Font, v.Font.Style | ItemAppearance.Normal.FontStyleDelta);
+            v.Click += (s, e) => ItemClick?.Invoke(this, new ItemClickEventArgs());
             views.Add(v);
             return v;
-        }
-
-        void ApplyFont(ToolStripItem v)
-        {
-            AppearanceObject a = ItemAppearance.Normal;
-            Font basis = v.Owner != null ? v.Owner.Font : v.Font;
-            v.Font = a.Options.UseFont ? new Font(basis, basis.Style | a.FontStyleDelta) : basis;
         }
 
         internal static void AddViews(ToolStripItemCollection target, IEnumerable<LinkPersistInfo> links, LinkView kind)
@@ -140,24 +124,13 @@ namespace DevExpress.XtraBars
     /// <summary>A drop-down whose menu holds its LinksPersistInfo items (a BarSubItem there opens a sub-menu).</summary>
     public class BarSubItem : BarItem
     {
-        public BarSubItem()
-        {
-            LinksPersistInfo.Changed += () => { foreach (ToolStripItem v in Views) Fill((ToolStripDropDownItem)v); };
-        }
-
         public ItemCollection<LinkPersistInfo> LinksPersistInfo { get; } = new ItemCollection<LinkPersistInfo>();
 
         internal override ToolStripItem NewView(LinkView kind)
         {
             ToolStripDropDownItem v = kind == LinkView.Menu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
-            Fill(v);
-            return v;
-        }
-
-        void Fill(ToolStripDropDownItem v)
-        {
-            ReleaseViews(v.DropDownItems);
             AddViews(v.DropDownItems, LinksPersistInfo, LinkView.Menu);
+            return v;
         }
     }
 

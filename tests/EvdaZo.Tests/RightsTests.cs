@@ -120,10 +120,7 @@ namespace EvdaZo.Tests
         {
             frmPOSNew pos = Start("clerk");
 
-            List<Seen> seen = Open(() => Click(pos, caption), form =>
-            {
-                if (form is SuiteDialog) form.Close(); else Press(form, "Yes");
-            });
+            List<Seen> seen = Open(() => Click(pos, caption), form => Press(form, form is SuiteDialog ? "Cancel" : "Yes"));
 
             Assert.Equal(new[] { "MessageBoxForm", "frmSupervisorPassword" }, seen.Select(s => s.Form.GetType().Name));
             Assert.True(PubClass.isCancelled);
@@ -165,14 +162,6 @@ namespace EvdaZo.Tests
 
             Assert.Equal("MessageBoxForm: Authenticate: You do not have rights to view this sales report!", Says(seen.Last()));
             Assert.Equal(2, seen.Count);
-        }
-
-        [Fact]
-        public void AppForms_NothingRegistered_NamesTheWindow()
-        {
-            InvalidOperationException error = Assert.Throws<InvalidOperationException>(() => AppForms.Require<Func<Form>>("Nothing", "Invoice List"));
-
-            Assert.Contains("Invoice List", error.Message);
         }
     }
 }

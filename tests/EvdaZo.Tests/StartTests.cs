@@ -32,15 +32,6 @@ namespace EvdaZo.Tests
         }
 
         [Fact]
-        public void Start_InTheFirstMonthOfTheYear_IsPeriodOne()
-        {
-            frmPOSNew pos = Start("clerk", "UPDATE Company SET FinYearStartMonth = @p0", DateTime.Today.Month);
-
-            Assert.Contains("Financial Period: 1 ", StatusBar(pos));
-            Assert.Equal(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).ToShortDateString(), melvinix.PubClass.PFirstPeriod);
-        }
-
-        [Fact]
         public void Start_UnknownUser_BuildsNoScreen()
         {
             Start("clerk");

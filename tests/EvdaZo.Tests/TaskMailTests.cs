@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MelvinixDataLib;
 using MelvinixTasks;
@@ -75,6 +77,15 @@ namespace EvdaZo.Tests
         public void NewTask_ShowsInBothUsersCounts()
         {
             frmPOSNew pos = Start("clerk");
+            // Cancel, and Esc as the window's key handling takes it, close the window and save nothing.
+            MethodInfo dialogKey = typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (Action<Form> cancel in new Action<Form>[] { f => Press(f, "Cancel"), f => dialogKey.Invoke(f, new object[] { Keys.Escape }) })
+            {
+                Form dropped = Open(() => ((Button)Control(pos, "btnNewTask")).PerformClick()).Single().Form;
+                cancel(dropped);
+                Assert.True(Pump(() => !dropped.Visible));
+            }
+
             Seen task = Open(() => ((Button)Control(pos, "btnNewTask")).PerformClick()).Single();
             Assert.IsType<frmTask>(task.Form);
             All(task.Form).OfType<ComboBox>().Single().SelectedItem = "admin";
