@@ -23,7 +23,7 @@ namespace MelvinixTasks
             mail = db.ToDoTables.Where(T => T.RecName == PubClass.PUserName && T.Task == false).ToList();
             foreach (ToDoTable T in mail)
             {
-                lstMail.Items.Add((T.New ? "(unread) " : "") + T.SenderName + ": " + T.Message);
+                lstMail.Items.Add(Line(T));
             }
             lstMail.SelectedIndexChanged += lstMail_SelectedIndexChanged;
             Controls.Add(txtMessage);
@@ -42,8 +42,13 @@ namespace MelvinixTasks
             {
                 T.New = false;
                 db.SubmitChanges();
-                lstMail.Items[lstMail.SelectedIndex] = T.SenderName + ": " + T.Message;
+                lstMail.Items[lstMail.SelectedIndex] = Line(T);
             }
+        }
+
+        static string Line(ToDoTable T)
+        {
+            return (T.New ? "(unread) " : "") + T.SenderName + ": " + T.Message;
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

@@ -51,7 +51,6 @@ namespace DevExpress.XtraBars.Ribbon
         // Sized by hand: Mono's ToolStrip keeps its height at 25 whatever its items are.
         readonly ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, AutoSize = false };
         string applicationCaption;
-        int initCount;
 
         public RibbonControl()
         {
@@ -79,17 +78,15 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonStatusBar StatusBar { get; set; }
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
 
-        public void BeginInit() => initCount++;
-        public void EndInit() { initCount--; Rebuild(); }
+        public void BeginInit() { }
 
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) =>
             base.SetBoundsCore(x, y, width, strip.Height, specified);
 
-        internal void Rebuild()
+        /// <summary>Builds the ToolStrip once the designer has set everything.</summary>
+        public void EndInit()
         {
-            if (initCount > 0) return;
             strip.SuspendLayout();
-            BarItem.ReleaseViews(strip.Items);
             if (Pages.Count > 0)
             {
                 foreach (RibbonPageGroup g in Pages[0].Groups)
