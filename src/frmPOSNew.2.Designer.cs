@@ -88,8 +88,9 @@ namespace EvdaZo
             this.pictureEdit3 = new DevExpress.XtraEditors.PictureEdit();
             this.pictureEdit4 = new DevExpress.XtraEditors.PictureEdit();
             this.bsParamLogo = new System.Windows.Forms.BindingSource();
-            this.timerClock = new System.Windows.Forms.Timer();
-            this.TaskTimer = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.timerClock = new System.Windows.Forms.Timer(this.components);
+            this.TaskTimer = new System.Windows.Forms.Timer(this.components);
             this.bgwLoad = new System.ComponentModel.BackgroundWorker();
             this.pictureEdit5 = new DevExpress.XtraEditors.PictureEdit();
             this.entityInstantFeedbackSource1 = new DevExpress.Data.Linq.EntityInstantFeedbackSource();

@@ -70,8 +70,9 @@ namespace EvdaZo
             this.btnTasks = new DevExpress.XtraEditors.SimpleButton();
             this.btnMailBox = new DevExpress.XtraEditors.SimpleButton();
             this.bsParamLogo = new System.Windows.Forms.BindingSource();
-            this.timerClock = new System.Windows.Forms.Timer();
-            this.TaskTimer = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.timerClock = new System.Windows.Forms.Timer(this.components);
+            this.TaskTimer = new System.Windows.Forms.Timer(this.components);
             this.bgwLoad = new System.ComponentModel.BackgroundWorker();
             this.pictureEdit5 = new DevExpress.XtraEditors.PictureEdit();
             this.entityInstantFeedbackSource1 = new DevExpress.Data.Linq.EntityInstantFeedbackSource();

@@ -40,6 +40,7 @@ namespace EvdaZo.Tests
             Click(pos, "Exit POS");
 
             Assert.True(pos.IsDisposed);
+            Assert.False(pos.TaskTimer.Enabled);
             Assert.False(customers.IsDisposed);
             Assert.False(melvinix.PubClass.POSLoaded);
         }
