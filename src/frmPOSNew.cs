@@ -23,10 +23,10 @@ namespace EvdaZo
     public partial class frmPOSNew : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         public bool AccConnected;
-        List<TransactionsDLLinq.OpenInvoiceList> OpenInvList = new List<global::MelvinixDataLib.TransactionsDLLinq.OpenInvoiceList>();
-        List<TransactionsDLLinq.OpenBOList> OpenBackOrderList = new List<global::MelvinixDataLib.TransactionsDLLinq.OpenBOList>();
-        List<TransactionsDLLinq.OpenPOList> OpenPurchOrderList = new List<global::MelvinixDataLib.TransactionsDLLinq.OpenPOList>();
-        List<TransactionsDLLinq.OpenQuoteList> OpenQList = new List<global::MelvinixDataLib.TransactionsDLLinq.OpenQuoteList>();
+        List<TransactionsDLLinq.OpenInvoiceList> OpenInvList = new List<TransactionsDLLinq.OpenInvoiceList>();
+        List<TransactionsDLLinq.OpenBOList> OpenBackOrderList = new List<TransactionsDLLinq.OpenBOList>();
+        List<TransactionsDLLinq.OpenPOList> OpenPurchOrderList = new List<TransactionsDLLinq.OpenPOList>();
+        List<TransactionsDLLinq.OpenQuoteList> OpenQList = new List<TransactionsDLLinq.OpenQuoteList>();
         /// <summary>
         /// Task buckets for the current user. LoadD replaces them on the worker thread at every
         /// refresh, and bgwLoad_RunWorkerCompleted reads them on the UI thread; only the combined
@@ -60,7 +60,7 @@ namespace EvdaZo
         /// One data context for the life of the form. LoadD is its only user here, and the IsBusy
         /// check in TaskTimer_Tick keeps it to one query run at a time.
         /// </summary>
-        MelvinixDataContext db = new global::MelvinixDataLib.MelvinixDataContext();
+        MelvinixDataContext db = new MelvinixDataContext();
 
         /// <summary>
         /// PubClass.PUserName must already be set, or ToUpper throws a NullReferenceException
@@ -80,7 +80,7 @@ namespace EvdaZo
 
             // The caption is the fixed prefix plus the upper-cased user name, so a user named
             // clerk sees "EvdaZo - CLERK".
-            ribbon.ApplicationCaption = "EvdaZo - " + PubClass.PUserName.ToUpper().ToString();
+            ribbon.ApplicationCaption = "EvdaZo - " + PubClass.PUserName.ToUpper();
             
             // The designer leaves timerClock disabled, so without this line the gauge would keep
             // showing 00:00:00.
@@ -170,7 +170,7 @@ namespace EvdaZo
             // the first month period 1. For example, a first period of 1 March and today 15 June
             // give 3 + 1 = 4, while any day in March gives 1. A first period after today gives
             // zero or a negative number.
-            PubClass.PThisPeriod = Convert.ToString((Microsoft.VisualBasic.DateAndTime.DateDiff("m", FP, DateTime.Now, Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System) + 1));
+            PubClass.PThisPeriod = Convert.ToString(Microsoft.VisualBasic.DateAndTime.DateDiff("m", FP, DateTime.Now, Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System) + 1);
 
 
             // The status bar labels keep their designer caption "..." until these assignments run.
@@ -193,11 +193,10 @@ namespace EvdaZo
             // so setting the data source here is what makes the company logo appear.
             bsParamLogo.DataSource = MelvinixPrinting.Classes.GenPrinting.GetReportParameters(false);
 
-            List<global::MelvinixDataLib.Security.MelvinixModules> AvailModules = new List<global::MelvinixDataLib.Security.MelvinixModules>();
             // Only module names that match a case below affect visibility. Names not listed are
             // ignored, and an item whose module is missing from the list keeps its designer
             // visibility.
-            List<global::MelvinixDataLib.Security.MelvinixModules> ModuleList = global::MelvinixDataLib.Security.GetModules();
+            List<Security.MelvinixModules> ModuleList = Security.GetModules();
 
             if (clsDashBoard.IsBranchInventoryEnabled() == true)
             {
@@ -210,7 +209,7 @@ namespace EvdaZo
 
             // Selling gift cards depends on PubClass.GiftCardM, while the Check Gift Card lookup
             // depends on the "GiftCard" module entry, so the two can differ.
-            if ((PubClass.GiftCardM == true))
+            if (PubClass.GiftCardM == true)
             {
                 bbtnGiftCard.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             }
@@ -219,10 +218,8 @@ namespace EvdaZo
                 bbtnGiftCard.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             }
 
-            foreach (global::MelvinixDataLib.Security.MelvinixModules m in ModuleList)
+            foreach (Security.MelvinixModules m in ModuleList)
             {
-                bool isEnabled = m.Active;
-
                 switch (m.Name)
                 {
                     // Each case hides its item first and shows it only when the module is active.
@@ -267,7 +264,7 @@ namespace EvdaZo
                     // The BenAI module toggles the picture control that opens the assistant, not a
                     // ribbon item.
                     case "BenAI":
-                        picBenPOS.Visible = isEnabled;
+                        picBenPOS.Visible = m.Active;
                         break;
                 }
 
@@ -1004,28 +1001,28 @@ namespace EvdaZo
                 try
                 {
                     // New, open, unfinished tasks received from someone else.
-                    ListNew1 = (from T in db.ToDoTables.Where(T => T.Closed == false && T.New == true && T.CompleteFlag == false && T.RecName == PubClass.PUserName.ToString() && T.SenderName != PubClass.PUserName.ToString() && T.Task == true) select T).ToList();
+                    ListNew1 = (from T in db.ToDoTables.Where(T => T.Closed == false && T.New == true && T.CompleteFlag == false && T.RecName == PubClass.PUserName && T.SenderName != PubClass.PUserName && T.Task == true) select T).ToList();
 
                     // New, open, unfinished tasks this user sent to someone else.
-                    ListNew2 = (from T in db.ToDoTables.Where(T => T.Closed == false && T.New == true && T.CompleteFlag == false && T.RecName != PubClass.PUserName.ToString() && T.SenderName == PubClass.PUserName.ToString() && T.Task == true) select T).ToList();
+                    ListNew2 = (from T in db.ToDoTables.Where(T => T.Closed == false && T.New == true && T.CompleteFlag == false && T.RecName != PubClass.PUserName && T.SenderName == PubClass.PUserName && T.Task == true) select T).ToList();
 
                     BothNewLists = ListNew1.Concat(ListNew2).ToList();
 
                     // Received tasks that need a response, where the recipient has replied and the
                     // sender has not yet.
-                    List1 = (from T in db.ToDoTables.Where(T => T.RecName == PubClass.PUserName.ToString() && T.Closed == false && T.CompleteFlag == false && T.New == false && T.Task == true && T.ResponseRequired == true && T.RepliedByRec == true && T.SenderName != PubClass.PUserName.ToString() && T.RepliedBySender == false) select T).ToList();
+                    List1 = (from T in db.ToDoTables.Where(T => T.RecName == PubClass.PUserName && T.Closed == false && T.CompleteFlag == false && T.New == false && T.Task == true && T.ResponseRequired == true && T.RepliedByRec == true && T.SenderName != PubClass.PUserName && T.RepliedBySender == false) select T).ToList();
 
                     // Tasks this user sent to others where the sender side has replied and the
                     // recipient has not.
-                    List2 = (from A in db.ToDoTables.Where(A => A.RecName != PubClass.PUserName.ToString() && A.Closed == false && A.CompleteFlag == false && A.New == false && A.Task == true && A.ResponseRequired == true && A.RepliedByRec == false && A.RepliedBySender == true && A.SenderName == PubClass.PUserName.ToString()) select A).ToList();
+                    List2 = (from A in db.ToDoTables.Where(A => A.RecName != PubClass.PUserName && A.Closed == false && A.CompleteFlag == false && A.New == false && A.Task == true && A.ResponseRequired == true && A.RepliedByRec == false && A.RepliedBySender == true && A.SenderName == PubClass.PUserName) select A).ToList();
 
                     // Tasks this user sent where the recipient has answered and the sender has not
                     // yet replied.
-                    List3 = (from B in db.ToDoTables.Where(B => B.RecName != PubClass.PUserName.ToString() && B.Closed == false && B.CompleteFlag == false && B.New == false && B.Task == true && B.ResponseRequired == true && B.RepliedByRec == true && B.SenderName == PubClass.PUserName.ToString() && B.RepliedBySender == false) select B).ToList();
+                    List3 = (from B in db.ToDoTables.Where(B => B.RecName != PubClass.PUserName && B.Closed == false && B.CompleteFlag == false && B.New == false && B.Task == true && B.ResponseRequired == true && B.RepliedByRec == true && B.SenderName == PubClass.PUserName && B.RepliedBySender == false) select B).ToList();
 
                     // Self-assigned tasks where the sender side has replied and the recipient side
                     // has not.
-                    List4 = (from T in db.ToDoTables.Where(T => T.RecName == PubClass.PUserName.ToString() && T.Closed == false && T.CompleteFlag == false && T.New == false && T.Task == true && T.ResponseRequired == true && T.RepliedByRec == false && T.SenderName == PubClass.PUserName.ToString() && T.RepliedBySender == true) select T).ToList();
+                    List4 = (from T in db.ToDoTables.Where(T => T.RecName == PubClass.PUserName && T.Closed == false && T.CompleteFlag == false && T.New == false && T.Task == true && T.ResponseRequired == true && T.RepliedByRec == false && T.SenderName == PubClass.PUserName && T.RepliedBySender == true) select T).ToList();
 
                     AdditionalList = List1.Concat(List2).ToList();
 
@@ -1038,11 +1035,11 @@ namespace EvdaZo
                     // Closed, completed tasks with no reply outstanding, split by direction: this
                     // query covers tasks sent to others, the next covers tasks received from
                     // others, and the third covers tasks sent to oneself.
-                    ListClosed1 = (from T in db.ToDoTables.Where(T => T.SenderName == PubClass.PUserName.ToString() && T.RecName != PubClass.PUserName.ToString() && T.CompleteFlag == true && T.Closed == true && T.RepliedByRec == false && T.RepliedBySender == false) select T).ToList();
+                    ListClosed1 = (from T in db.ToDoTables.Where(T => T.SenderName == PubClass.PUserName && T.RecName != PubClass.PUserName && T.CompleteFlag == true && T.Closed == true && T.RepliedByRec == false && T.RepliedBySender == false) select T).ToList();
 
-                    ListClosed2 = (from T in db.ToDoTables.Where(T => T.SenderName != PubClass.PUserName.ToString() && T.RecName == PubClass.PUserName.ToString() && T.CompleteFlag == true && T.Closed == true && T.RepliedByRec == false && T.RepliedBySender == false) select T).ToList();
+                    ListClosed2 = (from T in db.ToDoTables.Where(T => T.SenderName != PubClass.PUserName && T.RecName == PubClass.PUserName && T.CompleteFlag == true && T.Closed == true && T.RepliedByRec == false && T.RepliedBySender == false) select T).ToList();
 
-                    ListClosed3 = (from T in db.ToDoTables.Where(T => T.SenderName == PubClass.PUserName.ToString() && T.RecName == PubClass.PUserName.ToString() && T.CompleteFlag == true && T.Closed == true && T.RepliedByRec == false && T.RepliedBySender == false) select T).ToList();
+                    ListClosed3 = (from T in db.ToDoTables.Where(T => T.SenderName == PubClass.PUserName && T.RecName == PubClass.PUserName && T.CompleteFlag == true && T.Closed == true && T.RepliedByRec == false && T.RepliedBySender == false) select T).ToList();
 
                     AdditionalClosedList = ListClosed1.Concat(ListClosed2).ToList();
 
@@ -1093,7 +1090,7 @@ namespace EvdaZo
         /// </summary>
         private void picBen_Click(object sender, EventArgs e)
         {
-            MelvinixAI.frmAskMelvinix.ShowAskMelvinix(global::melvinix.PubClass.AskMelvinix, global::melvinix.PubClass.AskMelvinixTeach);
+            MelvinixAI.frmAskMelvinix.ShowAskMelvinix(PubClass.AskMelvinix, PubClass.AskMelvinixTeach);
         }
     }
 }
