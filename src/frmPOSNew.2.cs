@@ -74,7 +74,7 @@ namespace EvdaZo
             InitializeComponent();
             // PUserName must already be set before this form is built; ToUpper is called on it
             // here and again in Load.
-            ribbon.ApplicationCaption = "EvdaZo - " + PubClass.PUserName.ToUpper().ToString();
+            ribbon.ApplicationCaption = "EvdaZo - " + PubClass.PUserName.ToUpper();
             timerClock.Enabled = true;
         }
 
@@ -732,7 +732,7 @@ namespace EvdaZo
         private void bgwLoad_DoWork(object sender, DoWorkEventArgs e)
         {
             var worker = sender as BackgroundWorker;
-            e.Result = LoadD(worker, e);
+            e.Result = LoadData(worker, e);
         }
 
         /// <summary>
@@ -740,7 +740,7 @@ namespace EvdaZo
         /// list fields instead. Cancellation is checked once, before any query runs, and never
         /// during them.
         /// </summary>
-        long LoadD(BackgroundWorker worker, DoWorkEventArgs e)
+        long LoadData(BackgroundWorker worker, DoWorkEventArgs e)
         {
             long result = 0;
             if (worker.CancellationPending)
@@ -813,7 +813,7 @@ namespace EvdaZo
         /// </summary>
         private void bgwLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            lblTOMENEW.Text = Convert.ToInt32(BothNewLists.Count).ToString();
+            lblTOMENEW.Text = BothNewLists.Count.ToString();
             lblRepliedByRec.Text = BothLists.Count.ToString();
             lblInfoTask.Text = BothClosedList.Count.ToString();
         }

@@ -28,7 +28,7 @@ namespace EvdaZo
         List<TransactionsDLLinq.OpenPOList> OpenPurchOrderList = new List<TransactionsDLLinq.OpenPOList>();
         List<TransactionsDLLinq.OpenQuoteList> OpenQList = new List<TransactionsDLLinq.OpenQuoteList>();
         /// <summary>
-        /// Task buckets for the current user. LoadD replaces them on the worker thread at every
+        /// Task buckets for the current user. LoadData replaces them on the worker thread at every
         /// refresh, and bgwLoad_RunWorkerCompleted reads them on the UI thread; only the combined
         /// lists reach the screen.
         /// </summary>
@@ -57,7 +57,7 @@ namespace EvdaZo
         public List<ToDoTable> BothClosedList = new List<ToDoTable>();
 
         /// <summary>
-        /// One data context for the life of the form. LoadD is its only user here, and the IsBusy
+        /// One data context for the life of the form. LoadData is its only user here, and the IsBusy
         /// check in TaskTimer_Tick keeps it to one query run at a time.
         /// </summary>
         MelvinixDataContext db = new MelvinixDataContext();
@@ -498,11 +498,11 @@ namespace EvdaZo
         private void bbtnPriceChk_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Price check needs no right and opens as a centred, fixed-size modal dialog.
-            frmInventoryLookup frmInvoice = new frmInventoryLookup();
-            frmInvoice.StartPosition = FormStartPosition.CenterScreen;
-            frmInvoice.FormBorderStyle = FormBorderStyle.FixedDialog;
-            frmInvoice.BringToFront();
-            frmInvoice.ShowDialog();
+            frmInventoryLookup frm = new frmInventoryLookup();
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            frm.FormBorderStyle = FormBorderStyle.FixedDialog;
+            frm.BringToFront();
+            frm.ShowDialog();
         }
 
         private void bbtnSuppList_ItemClick(object sender, ItemClickEventArgs e)
@@ -954,7 +954,7 @@ namespace EvdaZo
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread, so this code and LoadD may work only with data, never with
+        /// Runs on a thread-pool thread, so this code and LoadData may work only with data, never with
         /// controls.
         /// </summary>
         private void bgwLoad_DoWork(object sender, DoWorkEventArgs e)
@@ -966,7 +966,7 @@ namespace EvdaZo
             // to the Result property of the DoWorkEventArgs
             // object. This is will be available to the 
             // RunWorkerCompleted eventhandler.
-            e.Result = LoadD(worker, e);
+            e.Result = LoadData(worker, e);
         }
 
         /// <summary>
@@ -976,7 +976,7 @@ namespace EvdaZo
         /// themself appears in neither new-task list, because each of those lists requires the
         /// other side to be someone else.
         /// </summary>
-        long LoadD(BackgroundWorker worker, DoWorkEventArgs e)
+        long LoadData(BackgroundWorker worker, DoWorkEventArgs e)
         {
             long res = 0;
 
@@ -1058,7 +1058,7 @@ namespace EvdaZo
         }
 
         /// <summary>
-        /// Runs on the UI thread after LoadD finishes. The counts come straight from the list
+        /// Runs on the UI thread after LoadData finishes. The counts come straight from the list
         /// fields, and neither e.Error nor e.Result is read. For example, 3 new tasks, 5 awaiting
         /// replies and 4 closed ones call ShowTasks(btnTasks, 3, 5, 4).
         /// </summary>

@@ -12,7 +12,7 @@ namespace EvdaZo.Tests
     {
         const string Insert = "INSERT INTO ToDoTable (SenderName, RecName, Message, Task, New, Closed, CompleteFlag, ResponseRequired, RepliedByRec, RepliedBySender) VALUES ";
 
-        // clerk's tasks, one of each kind that LoadD counts or passes over; the seed's two mails
+        // clerk's tasks, one of each kind that LoadData counts or passes over; the seed's two mails
         // to clerk are New too, and no task.
         const string ClerksTasks = Insert +
             "('admin', 'clerk', 'received, new', 1, 1, 0, 0, 0, 0, 0)," +
