@@ -109,7 +109,6 @@ namespace DevExpress.XtraBars
             foreach (ToolStripItem v in old)
             {
                 (v.Tag as BarItem)?.views.Remove(v);
-                if (v is ToolStripDropDownItem d) ReleaseViews(d.DropDownItems);
                 v.Dispose();
             }
         }
